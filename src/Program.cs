@@ -12,11 +12,11 @@ namespace EventingHost
             // until Enter.
             try
             {
-                // Step 2 Create a ServiceHost instance
+                // Create a ServiceHost instance
                 using(ServiceHost subMgrHost = new ServiceHost(typeof(SubscriptionManagerService)))
                 using (ServiceHost notifyMgrHost = new ServiceHost(typeof(NotificationManagerService)))
                 {
-                    // Step 4 Start the ServiceHost instance
+                    // Start the ServiceHost instance
                     subMgrHost.Open();
                     // If this Open throws, the using blocks dispose both hosts before the catch
                     // runs.
